@@ -142,18 +142,14 @@ namespace XmlFr3Proj1
 
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint ppCP = null;
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint ppCP;
 			// riid names the event interface whose connection point is requested. It must match
 			// the source interface the component exposes, or FindConnectionPoint fails.
-			Guid riid = new Guid(new byte[16]
-			{
-				113, 227, 44, 120, 232, 185, 31, 70, 159, 124,
-				38, 220, 161, 199, 208, 212
-			});
+			Guid riid = typeof(IXmlFr3Events).GUID;
 			// FindConnectionPoint reports failure as an exception, so a failed Init leaves
 			// m_ConnectionPoint null and the add throws.
 			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)ppCP;
+			m_ConnectionPoint = ppCP;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
