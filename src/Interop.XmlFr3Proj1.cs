@@ -707,7 +707,7 @@ namespace XmlFr3Proj1
 	/// </summary>
 	[ComImport]
 	[Guid("1EBD5C0D-FCA3-4C65-A4CF-0A3C8FA99C65")]
-	[TypeLibType(4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IXmlFr3
 	{
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
@@ -769,7 +769,7 @@ namespace XmlFr3Proj1
 	/// </summary>
 	[ComImport]
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-	[TypeLibType(4096)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[Guid("782CE371-B9E8-461F-9F7C-26DCA1C7D0D4")]
 	public interface IXmlFr3Events
 	{
