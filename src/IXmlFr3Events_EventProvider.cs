@@ -17,9 +17,9 @@ namespace XmlFr3Proj1
 				// Before the first add and after the last remove there is no connection point.
 				if (m_ConnectionPoint != null)
 				{
-					foreach (IXmlFr3Events_SinkHelper iXmlFr3Events_SinkHelper in m_aEventSinkHelpers)
+					foreach (IXmlFr3Events_SinkHelper sinkHelper in m_aEventSinkHelpers)
 					{
-						m_ConnectionPoint.Unadvise(iXmlFr3Events_SinkHelper.m_dwCookie);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 					}
 					Marshal.ReleaseComObject(m_ConnectionPoint);
 					m_ConnectionPoint = null;

@@ -95,12 +95,12 @@ namespace XmlFr3Proj1
 		/// Key is passed by reference, so a handler can change the key value. The changed value
 		/// goes back to the component after the call.
 		/// </summary>
-		public void OnKeyPress(ref short a)
+		public void OnKeyPress(ref short Key)
 		{
 			if (m_OnKeyPressDelegate != null)
 			{
 				// With no handler attached, Key is left unchanged.
-				m_OnKeyPressDelegate(ref a);
+				m_OnKeyPressDelegate(ref Key);
 				return;
 			}
 		}
@@ -171,13 +171,13 @@ namespace XmlFr3Proj1
 					// Each added handler gets its own sink and its own cookie. Adding the same
 					// delegate twice therefore makes two separate subscriptions, and each remove
 					// undoes only one of them.
-					IXmlFr3Events_SinkHelper iXmlFr3Events_SinkHelper = new IXmlFr3Events_SinkHelper();
+					IXmlFr3Events_SinkHelper sinkHelper = new IXmlFr3Events_SinkHelper();
 					// Advise runs before the delegate is stored or the sink is listed. If Advise
 					// throws, nothing is added and no stale sink stays in the list.
-					m_ConnectionPoint.Advise(iXmlFr3Events_SinkHelper, out var pdwCookie);
-					iXmlFr3Events_SinkHelper.m_dwCookie = pdwCookie;
-					iXmlFr3Events_SinkHelper.m_OnActivateDelegate = value;
-					m_aEventSinkHelpers.Add(iXmlFr3Events_SinkHelper);
+					m_ConnectionPoint.Advise(sinkHelper, out var pdwCookie);
+					sinkHelper.m_dwCookie = pdwCookie;
+					sinkHelper.m_OnActivateDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 				finally
 				{
@@ -201,14 +201,14 @@ namespace XmlFr3Proj1
 							{
 								// The search stops at the first matching sink, so only one
 								// subscription is removed per call.
-								IXmlFr3Events_SinkHelper iXmlFr3Events_SinkHelper = (IXmlFr3Events_SinkHelper)m_aEventSinkHelpers[i];
+								IXmlFr3Events_SinkHelper sinkHelper = (IXmlFr3Events_SinkHelper)m_aEventSinkHelpers[i];
 								// A sink holds exactly one delegate, and its other slots stay
 								// null. The null check skips sinks that belong to other events
 								// before Equals is called.
-								if (iXmlFr3Events_SinkHelper.m_OnActivateDelegate != null && iXmlFr3Events_SinkHelper.m_OnActivateDelegate.Equals(value))
+								if (sinkHelper.m_OnActivateDelegate != null && sinkHelper.m_OnActivateDelegate.Equals(value))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
-									m_ConnectionPoint.Unadvise(iXmlFr3Events_SinkHelper.m_dwCookie);
+									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 									// count is read before RemoveAt, so count <= 1 means the list
 									// has just become empty. The connection point is then released
 									// and both fields are set to null, and the next add goes
@@ -248,11 +248,11 @@ namespace XmlFr3Proj1
 					{
 						Init();
 					}
-					IXmlFr3Events_SinkHelper iXmlFr3Events_SinkHelper = new IXmlFr3Events_SinkHelper();
-					m_ConnectionPoint.Advise(iXmlFr3Events_SinkHelper, out var pdwCookie);
-					iXmlFr3Events_SinkHelper.m_dwCookie = pdwCookie;
-					iXmlFr3Events_SinkHelper.m_OnClickDelegate = value;
-					m_aEventSinkHelpers.Add(iXmlFr3Events_SinkHelper);
+					IXmlFr3Events_SinkHelper sinkHelper = new IXmlFr3Events_SinkHelper();
+					m_ConnectionPoint.Advise(sinkHelper, out var pdwCookie);
+					sinkHelper.m_dwCookie = pdwCookie;
+					sinkHelper.m_OnClickDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 				finally
 				{
@@ -272,11 +272,11 @@ namespace XmlFr3Proj1
 						{
 							while (true)
 							{
-								IXmlFr3Events_SinkHelper iXmlFr3Events_SinkHelper = (IXmlFr3Events_SinkHelper)m_aEventSinkHelpers[i];
-								if (iXmlFr3Events_SinkHelper.m_OnClickDelegate != null && iXmlFr3Events_SinkHelper.m_OnClickDelegate.Equals(value))
+								IXmlFr3Events_SinkHelper sinkHelper = (IXmlFr3Events_SinkHelper)m_aEventSinkHelpers[i];
+								if (sinkHelper.m_OnClickDelegate != null && sinkHelper.m_OnClickDelegate.Equals(value))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
-									m_ConnectionPoint.Unadvise(iXmlFr3Events_SinkHelper.m_dwCookie);
+									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 									if (count <= 1)
 									{
 										Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -312,11 +312,11 @@ namespace XmlFr3Proj1
 					{
 						Init();
 					}
-					IXmlFr3Events_SinkHelper iXmlFr3Events_SinkHelper = new IXmlFr3Events_SinkHelper();
-					m_ConnectionPoint.Advise(iXmlFr3Events_SinkHelper, out var pdwCookie);
-					iXmlFr3Events_SinkHelper.m_dwCookie = pdwCookie;
-					iXmlFr3Events_SinkHelper.m_OnCreateDelegate = value;
-					m_aEventSinkHelpers.Add(iXmlFr3Events_SinkHelper);
+					IXmlFr3Events_SinkHelper sinkHelper = new IXmlFr3Events_SinkHelper();
+					m_ConnectionPoint.Advise(sinkHelper, out var pdwCookie);
+					sinkHelper.m_dwCookie = pdwCookie;
+					sinkHelper.m_OnCreateDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 				finally
 				{
@@ -336,11 +336,11 @@ namespace XmlFr3Proj1
 						{
 							while (true)
 							{
-								IXmlFr3Events_SinkHelper iXmlFr3Events_SinkHelper = (IXmlFr3Events_SinkHelper)m_aEventSinkHelpers[i];
-								if (iXmlFr3Events_SinkHelper.m_OnCreateDelegate != null && iXmlFr3Events_SinkHelper.m_OnCreateDelegate.Equals(value))
+								IXmlFr3Events_SinkHelper sinkHelper = (IXmlFr3Events_SinkHelper)m_aEventSinkHelpers[i];
+								if (sinkHelper.m_OnCreateDelegate != null && sinkHelper.m_OnCreateDelegate.Equals(value))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
-									m_ConnectionPoint.Unadvise(iXmlFr3Events_SinkHelper.m_dwCookie);
+									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 									if (count <= 1)
 									{
 										Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -376,11 +376,11 @@ namespace XmlFr3Proj1
 					{
 						Init();
 					}
-					IXmlFr3Events_SinkHelper iXmlFr3Events_SinkHelper = new IXmlFr3Events_SinkHelper();
-					m_ConnectionPoint.Advise(iXmlFr3Events_SinkHelper, out var pdwCookie);
-					iXmlFr3Events_SinkHelper.m_dwCookie = pdwCookie;
-					iXmlFr3Events_SinkHelper.m_OnDblClickDelegate = value;
-					m_aEventSinkHelpers.Add(iXmlFr3Events_SinkHelper);
+					IXmlFr3Events_SinkHelper sinkHelper = new IXmlFr3Events_SinkHelper();
+					m_ConnectionPoint.Advise(sinkHelper, out var pdwCookie);
+					sinkHelper.m_dwCookie = pdwCookie;
+					sinkHelper.m_OnDblClickDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 				finally
 				{
@@ -400,11 +400,11 @@ namespace XmlFr3Proj1
 						{
 							while (true)
 							{
-								IXmlFr3Events_SinkHelper iXmlFr3Events_SinkHelper = (IXmlFr3Events_SinkHelper)m_aEventSinkHelpers[i];
-								if (iXmlFr3Events_SinkHelper.m_OnDblClickDelegate != null && iXmlFr3Events_SinkHelper.m_OnDblClickDelegate.Equals(value))
+								IXmlFr3Events_SinkHelper sinkHelper = (IXmlFr3Events_SinkHelper)m_aEventSinkHelpers[i];
+								if (sinkHelper.m_OnDblClickDelegate != null && sinkHelper.m_OnDblClickDelegate.Equals(value))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
-									m_ConnectionPoint.Unadvise(iXmlFr3Events_SinkHelper.m_dwCookie);
+									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 									if (count <= 1)
 									{
 										Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -440,11 +440,11 @@ namespace XmlFr3Proj1
 					{
 						Init();
 					}
-					IXmlFr3Events_SinkHelper iXmlFr3Events_SinkHelper = new IXmlFr3Events_SinkHelper();
-					m_ConnectionPoint.Advise(iXmlFr3Events_SinkHelper, out var pdwCookie);
-					iXmlFr3Events_SinkHelper.m_dwCookie = pdwCookie;
-					iXmlFr3Events_SinkHelper.m_OnDestroyDelegate = value;
-					m_aEventSinkHelpers.Add(iXmlFr3Events_SinkHelper);
+					IXmlFr3Events_SinkHelper sinkHelper = new IXmlFr3Events_SinkHelper();
+					m_ConnectionPoint.Advise(sinkHelper, out var pdwCookie);
+					sinkHelper.m_dwCookie = pdwCookie;
+					sinkHelper.m_OnDestroyDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 				finally
 				{
@@ -464,11 +464,11 @@ namespace XmlFr3Proj1
 						{
 							while (true)
 							{
-								IXmlFr3Events_SinkHelper iXmlFr3Events_SinkHelper = (IXmlFr3Events_SinkHelper)m_aEventSinkHelpers[i];
-								if (iXmlFr3Events_SinkHelper.m_OnDestroyDelegate != null && iXmlFr3Events_SinkHelper.m_OnDestroyDelegate.Equals(value))
+								IXmlFr3Events_SinkHelper sinkHelper = (IXmlFr3Events_SinkHelper)m_aEventSinkHelpers[i];
+								if (sinkHelper.m_OnDestroyDelegate != null && sinkHelper.m_OnDestroyDelegate.Equals(value))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
-									m_ConnectionPoint.Unadvise(iXmlFr3Events_SinkHelper.m_dwCookie);
+									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 									if (count <= 1)
 									{
 										Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -504,11 +504,11 @@ namespace XmlFr3Proj1
 					{
 						Init();
 					}
-					IXmlFr3Events_SinkHelper iXmlFr3Events_SinkHelper = new IXmlFr3Events_SinkHelper();
-					m_ConnectionPoint.Advise(iXmlFr3Events_SinkHelper, out var pdwCookie);
-					iXmlFr3Events_SinkHelper.m_dwCookie = pdwCookie;
-					iXmlFr3Events_SinkHelper.m_OnDeactivateDelegate = value;
-					m_aEventSinkHelpers.Add(iXmlFr3Events_SinkHelper);
+					IXmlFr3Events_SinkHelper sinkHelper = new IXmlFr3Events_SinkHelper();
+					m_ConnectionPoint.Advise(sinkHelper, out var pdwCookie);
+					sinkHelper.m_dwCookie = pdwCookie;
+					sinkHelper.m_OnDeactivateDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 				finally
 				{
@@ -528,11 +528,11 @@ namespace XmlFr3Proj1
 						{
 							while (true)
 							{
-								IXmlFr3Events_SinkHelper iXmlFr3Events_SinkHelper = (IXmlFr3Events_SinkHelper)m_aEventSinkHelpers[i];
-								if (iXmlFr3Events_SinkHelper.m_OnDeactivateDelegate != null && iXmlFr3Events_SinkHelper.m_OnDeactivateDelegate.Equals(value))
+								IXmlFr3Events_SinkHelper sinkHelper = (IXmlFr3Events_SinkHelper)m_aEventSinkHelpers[i];
+								if (sinkHelper.m_OnDeactivateDelegate != null && sinkHelper.m_OnDeactivateDelegate.Equals(value))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
-									m_ConnectionPoint.Unadvise(iXmlFr3Events_SinkHelper.m_dwCookie);
+									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 									if (count <= 1)
 									{
 										Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -568,11 +568,11 @@ namespace XmlFr3Proj1
 					{
 						Init();
 					}
-					IXmlFr3Events_SinkHelper iXmlFr3Events_SinkHelper = new IXmlFr3Events_SinkHelper();
-					m_ConnectionPoint.Advise(iXmlFr3Events_SinkHelper, out var pdwCookie);
-					iXmlFr3Events_SinkHelper.m_dwCookie = pdwCookie;
-					iXmlFr3Events_SinkHelper.m_OnKeyPressDelegate = value;
-					m_aEventSinkHelpers.Add(iXmlFr3Events_SinkHelper);
+					IXmlFr3Events_SinkHelper sinkHelper = new IXmlFr3Events_SinkHelper();
+					m_ConnectionPoint.Advise(sinkHelper, out var pdwCookie);
+					sinkHelper.m_dwCookie = pdwCookie;
+					sinkHelper.m_OnKeyPressDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 				finally
 				{
@@ -592,11 +592,11 @@ namespace XmlFr3Proj1
 						{
 							while (true)
 							{
-								IXmlFr3Events_SinkHelper iXmlFr3Events_SinkHelper = (IXmlFr3Events_SinkHelper)m_aEventSinkHelpers[i];
-								if (iXmlFr3Events_SinkHelper.m_OnKeyPressDelegate != null && iXmlFr3Events_SinkHelper.m_OnKeyPressDelegate.Equals(value))
+								IXmlFr3Events_SinkHelper sinkHelper = (IXmlFr3Events_SinkHelper)m_aEventSinkHelpers[i];
+								if (sinkHelper.m_OnKeyPressDelegate != null && sinkHelper.m_OnKeyPressDelegate.Equals(value))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
-									m_ConnectionPoint.Unadvise(iXmlFr3Events_SinkHelper.m_dwCookie);
+									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 									if (count <= 1)
 									{
 										Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -632,11 +632,11 @@ namespace XmlFr3Proj1
 					{
 						Init();
 					}
-					IXmlFr3Events_SinkHelper iXmlFr3Events_SinkHelper = new IXmlFr3Events_SinkHelper();
-					m_ConnectionPoint.Advise(iXmlFr3Events_SinkHelper, out var pdwCookie);
-					iXmlFr3Events_SinkHelper.m_dwCookie = pdwCookie;
-					iXmlFr3Events_SinkHelper.m_OnPaintDelegate = value;
-					m_aEventSinkHelpers.Add(iXmlFr3Events_SinkHelper);
+					IXmlFr3Events_SinkHelper sinkHelper = new IXmlFr3Events_SinkHelper();
+					m_ConnectionPoint.Advise(sinkHelper, out var pdwCookie);
+					sinkHelper.m_dwCookie = pdwCookie;
+					sinkHelper.m_OnPaintDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 				finally
 				{
@@ -656,11 +656,11 @@ namespace XmlFr3Proj1
 						{
 							while (true)
 							{
-								IXmlFr3Events_SinkHelper iXmlFr3Events_SinkHelper = (IXmlFr3Events_SinkHelper)m_aEventSinkHelpers[i];
-								if (iXmlFr3Events_SinkHelper.m_OnPaintDelegate != null && iXmlFr3Events_SinkHelper.m_OnPaintDelegate.Equals(value))
+								IXmlFr3Events_SinkHelper sinkHelper = (IXmlFr3Events_SinkHelper)m_aEventSinkHelpers[i];
+								if (sinkHelper.m_OnPaintDelegate != null && sinkHelper.m_OnPaintDelegate.Equals(value))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
-									m_ConnectionPoint.Unadvise(iXmlFr3Events_SinkHelper.m_dwCookie);
+									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 									if (count <= 1)
 									{
 										Marshal.ReleaseComObject(m_ConnectionPoint);
