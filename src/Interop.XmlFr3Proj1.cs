@@ -42,7 +42,6 @@ namespace XmlFr3Proj1
 			if (m_OnActivateDelegate != null)
 			{
 				m_OnActivateDelegate.Invoke();
-				return;
 			}
 		}
 
@@ -51,7 +50,6 @@ namespace XmlFr3Proj1
 			if (m_OnClickDelegate != null)
 			{
 				m_OnClickDelegate.Invoke();
-				return;
 			}
 		}
 
@@ -60,7 +58,6 @@ namespace XmlFr3Proj1
 			if (m_OnCreateDelegate != null)
 			{
 				m_OnCreateDelegate.Invoke();
-				return;
 			}
 		}
 
@@ -69,7 +66,6 @@ namespace XmlFr3Proj1
 			if (m_OnDblClickDelegate != null)
 			{
 				m_OnDblClickDelegate.Invoke();
-				return;
 			}
 		}
 
@@ -78,7 +74,6 @@ namespace XmlFr3Proj1
 			if (m_OnDestroyDelegate != null)
 			{
 				m_OnDestroyDelegate.Invoke();
-				return;
 			}
 		}
 
@@ -87,7 +82,6 @@ namespace XmlFr3Proj1
 			if (m_OnDeactivateDelegate != null)
 			{
 				m_OnDeactivateDelegate.Invoke();
-				return;
 			}
 		}
 
@@ -101,7 +95,6 @@ namespace XmlFr3Proj1
 			{
 				// With no handler attached, Key is left unchanged.
 				m_OnKeyPressDelegate(ref Key);
-				return;
 			}
 		}
 
@@ -110,7 +103,6 @@ namespace XmlFr3Proj1
 			if (m_OnPaintDelegate != null)
 			{
 				m_OnPaintDelegate.Invoke();
-				return;
 			}
 		}
 
